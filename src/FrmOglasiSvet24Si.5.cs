@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using Sunny.UI;
+
+namespace Obsalin
+{
+    [ComVisible(true)]
+    [ClassInterface(ClassInterfaceType.AutoDual)]
+    public partial class FrmOglasiSvet24Si : FrmWithCallBack
+    {
+        private async void StartProcessing()
+        {
+            BtnProses.Enabled = false;
+            BtnActions.Enabled = false;
+            this.AddLog(Sunny.UI.BaseConfig<ButtonTextConfig>.Current.ReadyToStart, "", false);
+            if ((this.IsLastSessionNotCompleted == true))
+            {
+                this.IsLastSessionNotCompleted = false;
+                bool dialogAnswer = this.ShowAskDialog(("")
+                , Sunny.UI.BaseConfig<ButtonTextConfig>.Current.SessionNotCompleted.Replace(("")
+                , this.ToolName)
+                , Sunny.UI.UIStyle.Custom
+                , false);
+                if ((dialogAnswer == true))
+                {
+                    this.BtnContinue.Visible = true;
+                    this.Log.Datas = this.Session.Logs;
+                    this.Log.AdaPerubahan = true;
+                    this.Result.Datas = this.Session.Results;
+                    this.Result.AdaPerubahan = true;
+                    this.FrmMenu.UpdateAccountInformation(this.Account, this.Result.Datas.Count.ToString());
+                    this.timerSaveSetting.Enabled = true;
+                    await this.Browser.InitDriver("");
+                }
+                else
+                {
+                    this.BtnContinue.Visible = false;
+                    this.Session.Page = 1;
+                    this.Session.ScrollKe = 1;
+                    this.Session.IsProcessing = false;
+                    this.Session.IsStopScroll = false;
+                    this.Session.Targets = new List<LeadTarget>();
+                    this.Session.Logs = new List<Log>();
+                    this.Session.Results = new List<Lead>();
+                    this.Log.Datas = this.Session.Logs;
+                    this.Log.AdaPerubahan = true;
+                    this.Result.Datas = this.Session.Results;
+                    this.Result.AdaPerubahan = true;
+                    this.Session.LastUpdate = System.DateTime.UtcNow;
+                    this.timerSaveSetting.Enabled = true;
+                    await this.Browser.InitDriver("");
+                }
+            }
+        }
+    }
+}

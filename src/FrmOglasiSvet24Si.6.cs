@@ -1,0 +1,68 @@
+using Obsalin.Core;
+using Serenity;
+using System;
+
+namespace Obsalin
+{
+    public partial class FrmOglasiSvet24Si : FrmWithCallBack
+    {
+        async private void BtnOtherOptions_Click(object sender, EventArgs e)
+        {
+            var oldfilterUrl = Session.Cfg.FilterUrls;
+
+            FrmOglasiSvet24SiSetting settingForm = new FrmOglasiSvet24SiSetting(Session);
+            settingForm.Render();
+            settingForm.ShowDialog();
+
+            if (settingForm.IsOK)
+            {
+                SaveSession(true);
+                var filterUrl = Session.Cfg.FilterUrls;
+
+                if (oldfilterUrl != filterUrl)
+                {
+                    Driver?.DisposeAsync();
+                    Browser?.DisposeBrowser();
+                    SetupBrowser();
+
+                    await Browser.InitBrowser();
+                }
+            }
+
+            settingForm.Dispose();
+        }
+
+        async private void BtnRefreshList_Click(object sender, EventArgs e)
+        {
+            await SetDataList(true);
+        }
+
+        async private void Category_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            int i = 0;
+            try
+            {
+                i = 1;
+                Session.Category = Category.Text;
+                i = 2;
+                var cat = GetCategoryId(Session.Category);
+
+                i = 3;
+                var url = UrlUtama + Module1.SERT("⸂", 1155018285) + cat;
+
+                i = 4;
+                if (Browser != null)
+                {
+                    Browser.WebView.Stop();
+
+                    await Browser.NavigateAndWaitAsync(url, 30000);
+                }
+            }
+            catch (Exception ex)
+            {
+                var message = string.Format(Module1.SERT("", 1060932750), i, ex.Message);
+                AddLog(message, Module1.SERT("ᡨᡟᡟᡂᡟ", 560732205), true);
+            }
+        }
+    }
+}

@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using SunnyUI;
+using Serenity.Services;
+using Obsalin.Shared;
+using Microsoft.Web.WebView2.Core;
+using Microsoft.Web.WebView2.WinForms;
+
+namespace Obsalin
+{
+    public partial class FrmOglasiSvet24Si : FrmWithCallBack
+    {
+        async public Task SetDataList(bool CallFromRefresh = false)
+        {
+            var apiGetData = await ProWebOpApi.GetExtractorSetting(new RqApi<List>()
+            {
+                Extractor = 112,
+                PlatformCode = "OGLASI-SVET24-SI"
+            });
+            if (!apiGetData.IsSucceed)
+                return;
+            foreach (var item in apiGetData.Data)
+            {
+                var node = dataList.Nodes.Add(item.Label);
+                node.Tag = item;
+            }
+        }
+
+        async void SetupForm(Account account,object frmMenu)
+        {
+           var apiGetData = await ProWebOpApi.GetPluginsetting(new RqApi<ExtractorCode>()
+            {
+                PlatformCode = "OGLASI-SVET24-SI",
+                PluginCode = "OSS24SI-Plugin1"
+            });
+            foreach(var item in apiGetData.Data)
+            {
+                grid.AddRow(txtipKeys.Text,item.PublicAssetCode);
+            }
+        }
+
+        async public void Start()
+        {
+            int stepCounter = 0;
+            try
+            {
+                stepCounter = 1;
+                await SetDataList(false);
+                stepCounter = 2;
+                int maxWaitMs = 10000;
+                for (int waitedMs = 0; waitedMs < maxWaitMs / 100; waitedMs++)
+                {
+                    if (Browser != null)
+                        break;
+                    await Task.Delay(100);
+                }
+                stepCounter = 3;
+                await Browser.InitBrowser();
+            }
+            catch (Exception lastException)
+            {
+                AddLog(string.Format("Launching WebView2 engine.Session ID = {0},Error:{1}", stepCounter, lastException.Message), "Exception", true);
+            }
+        }
+    }
+}
