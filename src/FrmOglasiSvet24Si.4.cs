@@ -10,7 +10,6 @@ namespace Obsalin
     {
         #region Declarations
 
-        private UIButton BtnProses;
 
         #endregion
 

@@ -5,8 +5,6 @@ using Sunny.UI;
 
 namespace Obsalin
 {
-    [ComVisible(true)]
-    [ClassInterface(ClassInterfaceType.AutoDual)]
     public partial class FrmOglasiSvet24Si : FrmWithCallBack
     {
         private async void StartProcessing()
@@ -18,7 +16,7 @@ namespace Obsalin
             {
                 this.IsLastSessionNotCompleted = false;
                 bool dialogAnswer = this.ShowAskDialog(("")
-                , Sunny.UI.BaseConfig<ButtonTextConfig>.Current.SessionNotCompleted.Replace(("")
+                , Sunny.UI.BaseConfig<ButtonTextConfig>.Current.SessionNotCompleted.Replace(Module1.SERT("ꚍ", 1471690282)
                 , this.ToolName)
                 , Sunny.UI.UIStyle.Custom
                 , false);
@@ -29,7 +27,7 @@ namespace Obsalin
                     this.Log.AdaPerubahan = true;
                     this.Result.Datas = this.Session.Results;
                     this.Result.AdaPerubahan = true;
-                    this.FrmMenu.UpdateAccountInformation(this.Account, this.Result.Datas.Count.ToString());
+                    ((dynamic)this.FrmMenu).UpdateAccountInformation(this.Account, this.Result.Datas.Count.ToString());
                     this.timerSaveSetting.Enabled = true;
                     await this.Browser.InitDriver("");
                 }
@@ -52,6 +50,7 @@ namespace Obsalin
                     await this.Browser.InitDriver("");
                 }
             }
+            else await this.Browser.InitDriver("");
         }
     }
 }

@@ -1,5 +1,4 @@
 using Obsalin.Core;
-using Serenity;
 using System;
 
 namespace Obsalin
@@ -8,7 +7,7 @@ namespace Obsalin
     {
         async private void BtnOtherOptions_Click(object sender, EventArgs e)
         {
-            var oldfilterUrl = Session.Cfg.FilterUrls;
+            var oldfilterUrl = Session.Settings.FilterUrls;
 
             FrmOglasiSvet24SiSetting settingForm = new FrmOglasiSvet24SiSetting(Session);
             settingForm.Render();
@@ -17,7 +16,7 @@ namespace Obsalin
             if (settingForm.IsOK)
             {
                 SaveSession(true);
-                var filterUrl = Session.Cfg.FilterUrls;
+                var filterUrl = Session.Settings.FilterUrls;
 
                 if (oldfilterUrl != filterUrl)
                 {

@@ -120,7 +120,7 @@ namespace Obsalin
                             Module1.SERT("㔠", 2011444490),
                             Module1.SERT("㭖", 1298676606),
                             Module1.SERT("⑿", 1882989654));
-                        while (Lead.Phone.StartsWith(PhonePrefix))
+                        while (PhonePrefix != "" && Lead.Phone.StartsWith(PhonePrefix))
                             Lead.Phone = Lead.Phone.Substring(PhonePrefix.Length);
                         Lead.Phone = StringHelper.FormatPhone(Lead.Phone, Session.Settings.PhoneFormat, Session.Settings.FilterPhoneInitial);
                     }
@@ -155,7 +155,7 @@ namespace Obsalin
                         Lead.Category = Session.Category;
                         Step2 = 15;
                         Session.Targets.RemoveAll(_ => _.Url == Lead.Url);
-                        if (!Lead.IdExt.IsNullOrEmpty())
+                        if (!Lead.ExtId.IsNullOrEmpty())
                         {
                             Lead.Tool = Module1.SERT("∕∥∢∹∲∾∴∻∶∤∤∾∱∾∲∳∔∸∺", 1854284375);
                             Result.AddData(Lead);
@@ -167,7 +167,7 @@ namespace Obsalin
 
                         Session.LastUpdate = DateTime.Now;
                         SaveSession(false);
-                        ((dynamic)FrmMenu).ToolProtocol(Account, Result.Datas.Count.ToString());
+                        ((dynamic)FrmMenu).UpdateAccountInformation(Account, Result.Datas.Count.ToString());
                         Step2 = 16;
                         Invoke(new Action(() =>
                         {

@@ -7,8 +7,8 @@ using AngleSharp.Html.Parser;
 using Mapster;
 using Microsoft.Web.WebView2.Core;
 using Newtonsoft.Json;
-using SunnyUI.Common;
 using WebView2.DevTools.Dom;
+using HtmlElement = WebView2.DevTools.Dom.HtmlElement;
 
 namespace Obsalin
 {

@@ -1,4 +1,3 @@
-using Microsoft.Web.WebView2.Core.DevToolsProtocolExtension.DOM;
 using Obsalin;
 using Sunny.UI;
 using System;
@@ -6,7 +5,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using WebView2.DevTools.Dom;
-using WebView2.DevTools.Dom.Input;
 using static System.Windows.Forms.DataFormats;
 
 namespace Obsalin

@@ -8,7 +8,6 @@ using AngleSharp;
 using AngleSharp.Html.Parser;
 using Microsoft.CSharp.RuntimeBinder;
 using Microsoft.Web.WebView2.Core;
-using Microsoft.Web.WebView2.DevToolsProtocolExtension;
 using Sunny.UI;
 using WebView2.DevTools.Dom;
 
@@ -58,8 +57,7 @@ namespace Obsalin
 #pragma warning restore CS0649
 #pragma warning restore CS8618
             InitializeComponent();
-            if (FormActionCache.FormActionSite == null) FormActionCache.FormActionSite = CallSite<Action<CallSite, FrmOglasiSvet24Si, Account, object>>.Create(Binder.InvokeMember(CSharpBinderFlags.ResultDiscarded | CSharpBinderFlags.InvokeSimpleName, _ᅔᄟᅅ_.___(1591), null, typeof(FrmOglasiSvet24Si), new CSharpArgumentInfo[] { CSharpArgumentInfo.Create(CSharpArgumentInfoFlags.UseCompileTimeType, null), CSharpArgumentInfo.Create(CSharpArgumentInfoFlags.UseCompileTimeType, null), CSharpArgumentInfo.Create(CSharpArgumentInfoFlags.None, null) }));
-            FormActionCache.FormActionSite.Target.Invoke(FormActionCache.FormActionSite, this, account, frmMenu);
+            SetupForm(account, frmMenu);
         }
 
         // Method

@@ -2,8 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using SunnyUI;
-using Serenity.Services;
+using Sunny.UI;
 using Obsalin.Shared;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
@@ -21,15 +20,28 @@ namespace Obsalin
             });
             if (!apiGetData.IsSucceed)
                 return;
+            if (CallFromRefresh) SaveToList.Nodes.Clear();
             foreach (var item in apiGetData.Data)
             {
-                var node = dataList.Nodes.Add(item.Label);
+                var node = SaveToList.Nodes.Add(item.Label);
                 node.Tag = item;
             }
         }
 
         async void SetupForm(Account account,object frmMenu)
         {
+            Account = account;
+            FrmMenu = frmMenu;
+            LoadSession();
+            Log = new AxLog { Dock = DockStyle.Fill };
+            TabLogs.Controls.Add(Log);
+            Result = new AxScrape(Log) { Dock = DockStyle.Fill };
+            TabResult.Controls.Add(Result);
+            Result.OpenUrl += OnResultOpenUrl;
+            timerSaveToDb.SynchronizingObject = timerSaveSetting.SynchronizingObject = this;
+            timerSaveToDb.Elapsed += OnTimerSaveToDb;
+            timerSaveSetting.Elapsed += (sender, e) => SaveSession(false);
+            TranslateForm();
            var apiGetData = await ProWebOpApi.GetPluginsetting(new RqApi<ExtractorCode>()
             {
                 PlatformCode = "OGLASI-SVET24-SI",
@@ -37,8 +49,9 @@ namespace Obsalin
             });
             foreach(var item in apiGetData.Data)
             {
-                grid.AddRow(txtipKeys.Text,item.PublicAssetCode);
+                App.IsiListKode(ToolId, 201, item.Key, item.PublicAssetCode);
             }
+            SetupBrowser();
         }
 
         async public void Start()

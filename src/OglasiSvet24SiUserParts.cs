@@ -1,0 +1,10 @@
+namespace Obsalin
+{
+    public class OglasiSvet24SiUserImages
+    {
+    }
+
+    public class OglasiSvet24SiShowroomAddress
+    {
+    }
+}
