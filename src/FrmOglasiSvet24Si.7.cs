@@ -195,6 +195,7 @@ namespace Obsalin
                 Session.LastUpdate = DateTime.Now;
                 SaveSession(false);
                 Step2 = 20;
+                SaveToMyObsaLin();
                 int TotalWaitMs = 10000;
                 int RetryCount = 0;
                 while (RetryCount < TotalWaitMs / 100)

@@ -1,12 +1,12 @@
 // Stand-in for WebView2.DevTools.Dom (not served by the package registry): queries over the AngleSharp
 // document that the renderer stand-in keeps. XPath runs through System.Xml on an XML copy of the element.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Xml;
 using AngleSharp.Dom;
-using AngleSharp.Html.Dom;
 using Microsoft.Web.WebView2.Core;
 
 namespace WebView2.DevTools.Dom
@@ -36,7 +36,7 @@ namespace WebView2.DevTools.Dom
         }
 
         internal HtmlElement Wrap(IElement element) =>
-            element == null ? null : element is IHtmlAnchorElement ? new HtmlAnchorElement(this, element) : new HtmlElement(this, element);
+            element == null ? null : element.LocalName == "a" ? new HtmlAnchorElement(this, element) : new HtmlElement(this, element);
     }
 
     public class HtmlElement
@@ -59,9 +59,12 @@ namespace WebView2.DevTools.Dom
 
         public Task ClickAsync()
         {
-            if (Element is IHtmlAnchorElement anchor) context.CoreWebView.Navigate(anchor.Href);
+            if (Element.LocalName == "a") context.CoreWebView.Navigate(Href);
             return Task.CompletedTask;
         }
+
+        /// <summary>The link's address, resolved against the page's own.</summary>
+        protected string Href => new Uri(new Uri(context.CoreWebView.Source), Element.GetAttribute("href")).ToString();
 
         public Task<HtmlElement[]> XPathAsync(string xpath)
         {
@@ -90,6 +93,6 @@ namespace WebView2.DevTools.Dom
     {
         internal HtmlAnchorElement(WebView2DevToolsContext context, IElement element) : base(context, element) { }
 
-        public Task<string> GetHrefAsync() => Task.FromResult(((IHtmlAnchorElement)Element).Href);
+        public Task<string> GetHrefAsync() => Task.FromResult(Href);
     }
 }

@@ -80,21 +80,26 @@ namespace Obsalin.Shared
             return list != null;
         });
 
-        static Task<RqApi<T>> Call<T>(RqApi<T> request, Func<Store, bool> work) => Task.Run(() =>
+        /// <summary>Never completes before the caller has awaited it, as a web call never does.</summary>
+        static async Task<RqApi<T>> Call<T>(RqApi<T> request, Func<Store, bool> work)
         {
-            lock (Gate)
+            await Task.Yield();
+            return await Task.Run(() =>
             {
-                if (!File.Exists(StorePath))
+                lock (Gate)
                 {
-                    Directory.CreateDirectory(App.PathData);
-                    using (var seed = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("ProWebOpApi.seed.json")))
-                        File.WriteAllText(StorePath, seed.ReadToEnd());
+                    if (!File.Exists(StorePath))
+                    {
+                        Directory.CreateDirectory(App.PathData);
+                        using (var seed = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("ProWebOpApi.seed.json")))
+                            File.WriteAllText(StorePath, seed.ReadToEnd());
+                    }
+                    var store = JsonConvert.DeserializeObject<Store>(File.ReadAllText(StorePath));
+                    request.IsSucceed = work(store);
+                    File.WriteAllText(StorePath, JsonConvert.SerializeObject(store, Formatting.Indented));
+                    return request;
                 }
-                var store = JsonConvert.DeserializeObject<Store>(File.ReadAllText(StorePath));
-                request.IsSucceed = work(store);
-                File.WriteAllText(StorePath, JsonConvert.SerializeObject(store, Formatting.Indented));
-                return request;
-            }
-        });
+            });
+        }
     }
 }

@@ -9,8 +9,8 @@ using System.Net;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using AngleSharp;
 using AngleSharp.Dom;
+using AngleSharp.Html.Parser;
 
 namespace Microsoft.Web.WebView2.Core
 {
@@ -32,6 +32,7 @@ namespace Microsoft.Web.WebView2.Core
 
     public class CoreWebView2
     {
+        readonly HtmlParser parser = new HtmlParser();
         readonly List<Regex> filters = new List<Regex>();
         readonly Dictionary<string, string> cache = new Dictionary<string, string>();
         int navigation;
@@ -44,9 +45,11 @@ namespace Microsoft.Web.WebView2.Core
         public void AddWebResourceRequestedFilter(string uri, CoreWebView2WebResourceContext context) =>
             filters.Add(new Regex("^" + Regex.Escape(uri).Replace(@"\*", ".*") + "$"));
 
+        /// <summary>Starts loading uri; as in the real view, the navigation always completes later.</summary>
         public async void Navigate(string uri)
         {
             var current = ++navigation;
+            await Task.Yield();
             if (filters.Any(f => f.IsMatch(uri)))
             {
                 var request = new CoreWebView2WebResourceRequestedEventArgs(uri);
@@ -68,10 +71,9 @@ namespace Microsoft.Web.WebView2.Core
                 success = false;
                 html = WebUtility.HtmlEncode(ex.Message);
             }
-            var document = await BrowsingContext.New().OpenAsync(r => r.Content(html).Address(uri));
             if (current != navigation) return;
             Source = uri;
-            Document = document;
+            Document = parser.ParseDocument(html);
             NavigationCompleted?.Invoke(this, new CoreWebView2NavigationCompletedEventArgs(success));
         }
 
