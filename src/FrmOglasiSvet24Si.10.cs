@@ -31,7 +31,6 @@ namespace Obsalin
             Directory.CreateDirectory(App.PathSessions);
             File.WriteAllText(SessionFile("session"), JsonConvert.SerializeObject(Session));
             if (withSettings) File.WriteAllText(SessionFile("settings"), JsonConvert.SerializeObject(Session.Settings));
-            LastUpdateSession = DateTime.Now;
         }
 
         async void StartScrape()

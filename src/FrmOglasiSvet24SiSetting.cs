@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Sunny.UI;
 
@@ -21,8 +22,8 @@ namespace Obsalin.Core
         readonly UITextBox IntervalDetailMin = new UITextBox();
         readonly UITextBox IntervalDetailMax = new UITextBox();
         readonly UITextBox FilterUrls = new UITextBox();
-        readonly UIButton BtnOK = new UIButton { Text = "OK" };
-        readonly UIButton BtnCancel = new UIButton { Text = "Cancel" };
+        readonly UIButton BtnOK = new UIButton { Text = "OK", FillColor = Color.FromArgb(0, 190, 172), Height = 33 };
+        readonly UIButton BtnCancel = new UIButton { Text = "Cancel", FillColor = Color.FromArgb(0, 190, 172), Height = 33 };
 
         public bool IsOK { get; private set; }
 
@@ -55,7 +56,7 @@ namespace Obsalin.Core
             Fields.Controls.Add(new Label { Text = label, AutoSize = true, Anchor = AnchorStyles.Left });
             foreach (var control in controls)
             {
-                control.Dock = DockStyle.Fill;
+                if (!(control is Button)) control.Dock = DockStyle.Fill;
                 Fields.Controls.Add(control);
             }
             Fields.SetColumnSpan(controls[controls.Length - 1], 3 - controls.Length);

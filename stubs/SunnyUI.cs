@@ -187,10 +187,25 @@ namespace Sunny.UI
             BorderStyle = BorderStyle.FixedSingle;
             dropDown.Items.Add(new ToolStripControlHost(tree));
             Click += (sender, e) => dropDown.Show(this, 0, Height);
-            tree.AfterCheck += (sender, e) => Text = string.Join(", ", Nodes.Cast<TreeNode>().Where(n => n.Checked).Select(n => n.Text));
+            tree.AfterCheck += (sender, e) => Invalidate();
         }
 
-        public TreeNodeCollection Nodes => tree.Nodes;
+        /// <summary>The checked nodes.</summary>
+        public override string Text
+        {
+            get => string.Join(", ", tree.Nodes.Cast<TreeNode>().Where(n => n.Checked).Select(n => n.Text));
+            set { }
+        }
+
+        /// <summary>The nodes; whoever changes them gets the box repainted.</summary>
+        public TreeNodeCollection Nodes
+        {
+            get
+            {
+                Invalidate();
+                return tree.Nodes;
+            }
+        }
         public bool CheckBoxes { get => tree.CheckBoxes; set => tree.CheckBoxes = value; }
         public UIDropDownStyle DropDownStyle { get; set; }
         public Color FillColor { get; set; }
