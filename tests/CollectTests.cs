@@ -51,6 +51,7 @@ namespace Obsalin.Tests
             start.PerformClick();
             Assert.Equal("Start", start.Text);
             Assert.Contains(Logs(page).Datas, l => l.Message == "Stopped by the user.");
+            Assert.NotEmpty(Field<AppSession>(page, "Session").Targets);
             Close(page);
 
             page = await OpenPage(waitReady: false);
