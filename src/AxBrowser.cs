@@ -50,15 +50,14 @@ namespace Obsalin
             Directory.CreateDirectory(Cfg.SessionFolder);
             await WebView.EnsureCoreWebView2Async();
             BrowserInitiated?.Invoke();
-            await NavigateAndWaitAsync(Cfg.OpeningUrl, 30000);
+            await NavigateToAsync(Cfg.OpeningUrl);
             BrowserReady?.Invoke();
             if (Cfg.AutoInitDriver) await InitDriver("");
         }
 
-        /// <summary>Opens url first when one is given, then hands on a DevTools context over the view.</summary>
+        /// <summary>Hands on a DevTools context over the page that is open; every caller passes an empty url.</summary>
         public async Task InitDriver(string url)
         {
-            if (!string.IsNullOrEmpty(url)) await NavigateAndWaitAsync(url, 30000);
             DriverInitiated?.Invoke(await WebView.CoreWebView2.CreateDevToolsContextAsync());
         }
 
