@@ -165,7 +165,7 @@ namespace Obsalin
                             Result.AddData(Lead);
                         }
 
-                        Session.LastUpdate = DateTime.Now;
+                        Session.LastUpdate = DateTime.UtcNow;
                         SaveSession(false);
                         ((dynamic)FrmMenu).UpdateAccountInformation(Account, Result.Datas.Count.ToString());
                         Step2 = 16;
@@ -192,7 +192,7 @@ namespace Obsalin
                 StopScrape();
                 this.timerSaveSetting.Enabled = false;
                 Session.LastProcess = Module1.SERT("⪲⪞⪜⪁⪝⪔⪅⪔", 656288497);
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
                 SaveSession(false);
                 Step2 = 20;
                 SaveToMyObsaLin();
@@ -208,7 +208,7 @@ namespace Obsalin
                 }
 
                 Step2 = 21;
-                Browser.WebView.CoreWebView2.Navigate(PageUrl);
+                if (PageUrl != "") Browser.WebView.CoreWebView2.Navigate(PageUrl);
                 string CompletedMessage = Sunny.UI.BaseConfig<ButtonTextConfig>.Current.Completed.Replace(Module1.SERT("ꚍ", 1471690282), this.ToolName);
                 AddLog(CompletedMessage, Module1.SERT("睩睎睆睏", 1443854112), true);
                 ShowSuccessDialog(CompletedMessage, false);
@@ -217,6 +217,7 @@ namespace Obsalin
             catch (Exception LastError)
             {
                 AddLog(string.Format(Module1.SERT("\u2EF6⻔⻅\u2EF5⻔⻅⻐⻘⻝⺑⻂⻅⻔⻁⺑⻊⺁⻌⺑⺋⺑⻊⺀⻌", 945499825), Step2, LastError.Message), Module1.SERT("佂併併佨併", 20664071), true);
+                StopScrape();
             }
         }
     }

@@ -47,7 +47,7 @@ namespace Obsalin
                 PlatformCode = "OGLASI-SVET24-SI",
                 PluginCode = "OSS24SI-Plugin1"
             });
-            foreach(var item in apiGetData.Data)
+            foreach(var item in apiGetData.Data ?? new List<ExtractorCode>())
             {
                 App.IsiListKode(ToolId, 201, item.Key, item.PublicAssetCode);
             }

@@ -71,6 +71,22 @@ namespace Obsalin.Tests
         });
 
         [Fact]
+        public void AnErrorOnATargetStopsCollecting() => OnUi(async () =>
+        {
+            // A detail interval whose min is above its max fails after the first lead.
+            SaveSettings(new AppSettings { IntervalListMin = 0, IntervalListMax = 0, IntervalNextPageMin = 1, IntervalNextPageMax = 1, IntervalDetailMin = 2, IntervalDetailMax = 0 });
+            var page = await OpenPage();
+            Field<TextBox>(page, "LimitResults").Text = "3";
+            var start = Field<Button>(page, "BtnProses");
+            start.PerformClick();
+            await Until(() => start.Text == "Start");
+
+            Assert.Equal(new[] { "Ana Novak" }, Results(page).Datas.Select(l => l.Name));
+            Assert.False(Field<AppSession>(page, "Session").IsProcessing);
+            Close(page);
+        });
+
+        [Fact]
         public void APageWithTheNoResultsMarkerStops() => OnUi(async () =>
         {
             var page = await OpenPage(Site + "prazno/");
