@@ -20,7 +20,7 @@ namespace Obsalin
 
                 if (oldfilterUrl != filterUrl)
                 {
-                    Driver?.DisposeAsync();
+                    if (Driver != null) await Driver.DisposeAsync();
                     Browser?.DisposeBrowser();
                     SetupBrowser();
 

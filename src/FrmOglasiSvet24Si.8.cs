@@ -69,7 +69,7 @@ namespace Obsalin
                         if(hrefs[0].TextContent!=null)name= hrefs[0].TextContent;
 
                         step = 10;
-                        if (!String.IsNullOrEmpty(name))
+                        if (!String.IsNullOrEmpty(name) && href != null)
                         {
                             var extId = href.Split('/').Last();
                             if (!href.StartsWith(UrlUtama)) href = UrlUtama + href;
@@ -82,7 +82,7 @@ namespace Obsalin
                     }
                 }
 
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
             }
             catch (Exception e)
             {
