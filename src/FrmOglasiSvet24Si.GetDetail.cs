@@ -14,13 +14,13 @@ namespace Obsalin
     {
         public async void GetDetail()
         {
-            int Step2 = 0;
+            int Step = 0;
             Session.LastProcess = Module1.SERT("ꔕꔓꔖꔗꔐꔌꔗꔒꔝꔐꔚꔚꔖ", 1875170957);
             string PageUrl = "";
             try
             {
                 #region Prepare
-                Step2 = 1;
+                Step = 1;
                 int LeadIndex = 0;
                 var Total = Session.Targets.Count;
                 Invoke(new Action(delegate
@@ -34,18 +34,18 @@ namespace Obsalin
                     App.IsiListKode(ToolId, 201, Module1.SERT("", 1263779957), Module1.SERT("", 1777093061));
                     App.IsiListKode(ToolId, 201, Module1.SERT("", 82714762), Module1.SERT("", 1951618009));
                 }
-                string ButtonSelector = App.ProsesCode(ToolId, Module1.SERT("ℜ℉ⅨℙℝⅩℵ℻ℿ℺ℼℭℶℴ℔ℰ℞ℇⅭ", 860378776));
-                string ContainerSelector = App.ProsesCode(ToolId, Module1.SERT("൱\u0D53ൂ൲\u0D53ൂൗൟ൚൩൸ൗ൛\u0D53൷൘\u0D52൳ൎൂൿ\u0D52", 636882230));
-                string XPathLink = App.ProsesCode(ToolId, Module1.SERT("ℜ℉ⅨℙℝⅩℵ℻ℿ℺ℼℭℶℴ℔ℰ℞ⅹ℮ℱⅣⅤⅪⅿ", 1968919192));
-                string XPathList = App.ProsesCode(ToolId, Module1.SERT("ℜ℉ⅨℙℝⅩℵ℻ℿ℺ℼℭℶℴ℔ℰ℞ⅹℱℴℳⅥⅼℿℵ", 1437120116));
-                Step2 = 2;
+                string ContactSelector = App.ProsesCode(ToolId, Module1.SERT("ℜ℉ⅨℙℝⅩℵ℻ℿ℺ℼℭℶℴ℔ℰ℞ℇⅭ", 860378776));
+                string PosterLinkSelector = App.ProsesCode(ToolId, Module1.SERT("൱\u0D53ൂ൲\u0D53ൂൗൟ൚൩൸ൗ൛\u0D53൷൘\u0D52൳ൎൂൿ\u0D52", 636882230));
+                string XPathPhones = App.ProsesCode(ToolId, Module1.SERT("ℜ℉ⅨℙℝⅩℵ℻ℿ℺ℼℭℶℴ℔ℰ℞ⅹ℮ℱⅣⅤⅪⅿ", 1968919192));
+                string XPathEmails = App.ProsesCode(ToolId, Module1.SERT("ℜ℉ⅨℙℝⅩℵ℻ℿ℺ℼℭℶℴ℔ℰ℞ⅹℱℴℳⅥⅼℿℵ", 1437120116));
+                Step = 2;
                 #endregion
                 var Targets = Session.Targets.ToList();
                 foreach (var CurrentTarget in Targets)
                 {
                     #region Buka URL
                     if (!this.Session.IsProcessing) return;
-                    Step2 = 3;
+                    Step = 3;
                     Lead Lead = Mapster.TypeAdapter.Adapt<Lead>(CurrentTarget);
                     LeadIndex++;
                     PageUrl = Lead.Url;
@@ -57,12 +57,12 @@ namespace Obsalin
                     if (!this.Session.IsProcessing) return;
                     Lead.ExtId = null;
                     Lead.Country = Module1.SERT("ొ౺౽౦౭ౡ", 420482056);
-                    Step2 = 4;
+                    Step = 4;
 
                     #region NAMA
                     Lead.Name = Module1.SERT("", 1706268493);
-                    Step2 = 5;
-                    var LinkElement = await WebView2Helper.FindElementSafe(Driver, ContainerSelector, true);
+                    Step = 5;
+                    var LinkElement = await WebView2Helper.FindElementSafe(Driver, PosterLinkSelector, true);
                     if (LinkElement != null)
                     {
                         Lead.Name = await LinkElement.GetInnerTextAsync();
@@ -75,11 +75,11 @@ namespace Obsalin
                     #endregion
 
                     #region KONTAK
-                    Step2 = 6;
-                    var PageRoot = await WebView2Helper.FindElementSafe(Driver, ButtonSelector, true);
-                    if (PageRoot != null)
+                    Step = 6;
+                    var ContactElement = await WebView2Helper.FindElementSafe(Driver, ContactSelector, true);
+                    if (ContactElement != null)
                     {
-                        var PhoneLinks = await PageRoot.XPathAsync(XPathLink);
+                        var PhoneLinks = await ContactElement.XPathAsync(XPathPhones);
                         if (PhoneLinks.Length > 0)
                         {
                             var PhoneCandidates = new List<string>();
@@ -98,7 +98,7 @@ namespace Obsalin
                                 Lead.Phone = PhoneCandidate;
                         }
 
-                        var EmailLinks = await PageRoot.XPathAsync(XPathList);
+                        var EmailLinks = await ContactElement.XPathAsync(XPathEmails);
                         if (EmailLinks.Length > 0)
                         {
                             Lead.Email = await (EmailLinks.First() as HtmlAnchorElement).GetHrefAsync();
@@ -110,7 +110,7 @@ namespace Obsalin
                     #endregion
 
                     #region TELEFON
-                    Step2 = 7;
+                    Step = 7;
                     if (Lead.Phone != null)
                     {
                         var PhonePrefix = StringHelper.GetBetween(Session.Settings.PhoneFormat, Module1.SERT("\u1BF9", 1030364114), Module1.SERT("啼", 641684821));
@@ -127,7 +127,7 @@ namespace Obsalin
                     #endregion
 
                     #region POSTER
-                    Step2 = 11;
+                    Step = 11;
                     if (Lead.ExtId.IsNullOrEmpty())
                     {
                         Lead.ExtId = Lead.Phone;
@@ -146,14 +146,14 @@ namespace Obsalin
                     var DuplicateLead = Result.Datas.Where(ix => ix.ExtId == Lead.ExtId).FirstOrDefault();
                     if (DuplicateLead != null)
                     {
-                        var error = string.Format(Module1.SERT("", 1232754379), Step2, Lead.Url, Sunny.UI.BaseConfig<ButtonTextConfig>.Current.DuplicateData);
+                        var error = string.Format(Module1.SERT("", 1232754379), Step, Lead.Url, Sunny.UI.BaseConfig<ButtonTextConfig>.Current.DuplicateData);
                         AddLog(error, Module1.SERT("庪庍庅庌", 1026645731), true);
                         Session.Targets.RemoveAll(_ => _.Url == Lead.Url);
                     }
                     else
                     {
                         Lead.Category = Session.Category;
-                        Step2 = 15;
+                        Step = 15;
                         Session.Targets.RemoveAll(_ => _.Url == Lead.Url);
                         if (!Lead.ExtId.IsNullOrEmpty())
                         {
@@ -168,12 +168,12 @@ namespace Obsalin
                         Session.LastUpdate = DateTime.UtcNow;
                         SaveSession(false);
                         ((dynamic)FrmMenu).UpdateAccountInformation(Account, Result.Datas.Count.ToString());
-                        Step2 = 16;
+                        Step = 16;
                         Invoke(new Action(() =>
                         {
                             Progres.Value += 1;
                         }));
-                        Step2 = 17;
+                        Step = 17;
 
                         if (Session.IsDebug)
                             AddLog(JsonConvert.SerializeObject(Lead), Module1.SERT("抍抪抢披", 1037918916), true);
@@ -181,20 +181,20 @@ namespace Obsalin
                         if (!this.Session.IsProcessing) return;
                     }
                     #endregion
-                    Step2 = 18;
+                    Step = 18;
                     var WaitSeconds = new RandomGenerator().RandomNumber(Session.Settings.IntervalDetailMin, Session.Settings.IntervalDetailMax);
                     ShowWaiting(WaitSeconds);
                     await Task.Delay(WaitSeconds * 1000);
                 }
 
                 #region Final
-                Step2 = 19;
+                Step = 19;
                 StopScrape();
                 this.timerSaveSetting.Enabled = false;
                 Session.LastProcess = Module1.SERT("⪲⪞⪜⪁⪝⪔⪅⪔", 656288497);
                 Session.LastUpdate = DateTime.UtcNow;
                 SaveSession(false);
-                Step2 = 20;
+                Step = 20;
                 SaveToMyObsaLin();
                 int TotalWaitMs = 10000;
                 int RetryCount = 0;
@@ -207,7 +207,7 @@ namespace Obsalin
                     RetryCount++;
                 }
 
-                Step2 = 21;
+                Step = 21;
                 if (PageUrl != "") Browser.WebView.CoreWebView2.Navigate(PageUrl);
                 string CompletedMessage = Sunny.UI.BaseConfig<ButtonTextConfig>.Current.Completed.Replace(Module1.SERT("ꚍ", 1471690282), this.ToolName);
                 AddLog(CompletedMessage, Module1.SERT("睩睎睆睏", 1443854112), true);
@@ -216,7 +216,7 @@ namespace Obsalin
             }
             catch (Exception LastError)
             {
-                AddLog(string.Format(Module1.SERT("\u2EF6⻔⻅\u2EF5⻔⻅⻐⻘⻝⺑⻂⻅⻔⻁⺑⻊⺁⻌⺑⺋⺑⻊⺀⻌", 945499825), Step2, LastError.Message), Module1.SERT("佂併併佨併", 20664071), true);
+                AddLog(string.Format(Module1.SERT("\u2EF6⻔⻅\u2EF5⻔⻅⻐⻘⻝⺑⻂⻅⻔⻁⺑⻊⺁⻌⺑⺋⺑⻊⺀⻌", 945499825), Step, LastError.Message), Module1.SERT("佂併併佨併", 20664071), true);
                 StopScrape();
             }
         }

@@ -26,10 +26,10 @@ namespace Obsalin
                 if (IsDevelopment)App.IsiListKode(ToolId,201,"","");
                 var katalogcode = App.ProsesCode(ToolId, "");
                 step = 2;
-                var listSelector = await WebView2Helper.FindElementsSafe(Driver, katalogcode, true);
-                if (listSelector.Length > 0)
+                var listItems = await WebView2Helper.FindElementsSafe(Driver, katalogcode, true);
+                if (listItems.Length > 0)
                 {
-                    foreach (var item in listSelector)
+                    foreach (var item in listItems)
                     {
                         var html = await item.GetOuterHtmlAsync();
                         if (!String.IsNullOrEmpty(html))
@@ -49,7 +49,7 @@ namespace Obsalin
                 
                 step = 4;
                 var i = 0;
-                foreach (var itemstr in result)
+                foreach (var item in result)
                 {
                     step = 5;
                     if (Session.Targets.Count >= Session.TargetLimit) break;

@@ -38,18 +38,18 @@ namespace Obsalin
 
         async private void Category_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int i = 0;
+            int step = 0;
             try
             {
-                i = 1;
+                step = 1;
                 Session.Category = Category.Text;
-                i = 2;
+                step = 2;
                 var cat = GetCategoryId(Session.Category);
 
-                i = 3;
+                step = 3;
                 var url = UrlUtama + Module1.SERT("⸂", 1155018285) + cat;
 
-                i = 4;
+                step = 4;
                 if (Browser != null)
                 {
                     Browser.WebView.Stop();
@@ -59,7 +59,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                var message = string.Format(Module1.SERT("", 1060932750), i, ex.Message);
+                var message = string.Format(Module1.SERT("", 1060932750), step, ex.Message);
                 AddLog(message, Module1.SERT("ᡨᡟᡟᡂᡟ", 560732205), true);
             }
         }

@@ -13,34 +13,34 @@ namespace Obsalin
     {
         public async void ScrollAndNextPage()
         {
-            int Progress = 0;
+            int Step = 0;
             try
             {
-                Progress = 1;
+                Step = 1;
                 Session.LastProcess = Module1.SERT("", 501907846);
                 if (IsDevelopment)
                 {
                     App.IsiListKode(ToolId, 201, Module1.SERT("] +`Y<ubl)u", 1939720312), Module1.SERT("숺숺쉽숧쉎쉡쉰쉭쉡숽숼숨숲쉃쉴썴쉰숵쉼쉦쉾쉴쉻쉿쉰숵쉻쉼숵쉣쉧쉻쉼쉹쉺숵쉧쉰쉯쉠쉹쉡쉴쉡쉺쉣숲쉈", 687456789));
                     App.IsiListKode(ToolId, 201, Module1.SERT("=", 947237932), Module1.SERT("\uDC00", 1290900041));
                 }
-                var ItemSelector = App.ProsesCode(ToolId, Module1.SERT("x(ukBF!VV&mc", 1894203469));
+                var NoResultSelector = App.ProsesCode(ToolId, Module1.SERT("x(ukBF!VV&mc", 1894203469));
                 var NextSelector = App.ProsesCode(ToolId, Module1.SERT("⫍⫽⫱⫲⫲⫟⫰⫺⫐⫻⫦⫪⫁⫝̸⫫⫪⫪⫱⫰⫐⫻⫦⫪⫎⫿⫹⫻", 1133849246));
-                Progress = 2;
+                Step = 2;
 
                 if (!Session.IsStopScroll)
                 {
-                    Progress = 3;
+                    Step = 3;
                     var WaitSeconds = new RandomGenerator().RandomNumber(Session.Settings.IntervalListMin, Session.Settings.IntervalListMax);
                     ShowWaiting(WaitSeconds);
                     await Task.Delay(WaitSeconds * 1000);
-                    Progress = 6;
+                    Step = 6;
 
                     var NoResultElement =
-                        await Driver.FindElementSafe(ItemSelector, true);
+                        await Driver.FindElementSafe(NoResultSelector, true);
 
                     if (NoResultElement != null)
                     {
-                        Progress = 7;
+                        Step = 7;
                         StopScrape();
 
                         AddLog(BaseConfig<ButtonTextConfig>.Current.NoResultStop, Module1.SERT("韂韥韭韤", 1763153803), -1 != 0);
@@ -48,12 +48,12 @@ namespace Obsalin
                         return;
                     } else
                     {
-                        Progress = 8;
-                        var ListElement = await Driver.FindElementSafe(NextSelector, true);
+                        Step = 8;
+                        var NextLink = await Driver.FindElementSafe(NextSelector, true);
 
-                        if (ListElement == null)
+                        if (NextLink == null)
                         {
-                            Progress = 9;
+                            Step = 9;
                             Session.IsStopScroll = -1 != 0;
 
                             AddLog(BaseConfig<ButtonTextConfig>.Current.ReachedLimitList, Module1.SERT("䇆䇿䇿䇺䇷䇪䇹䇹䇸", 65090893), -1 != 0);
@@ -64,10 +64,10 @@ namespace Obsalin
                             return;
                         }
 
-                        Progress = 10;
+                        Step = 10;
                         if (Session.ScrollKe > 1000)
                         {
-                            Progress = 11;
+                            Step = 11;
                             Session.IsStopScroll = -1 != 0;
                             AddLog(string.Format(Module1.SERT("", 1666116610), BaseConfig<ButtonTextConfig>.Current.ReachedLimitScroll, Session.ScrollKe), Module1.SERT("ᭀ᭧᭯᭦", 1527651081), -1 != 0);
                             await GetList();
@@ -80,22 +80,22 @@ namespace Obsalin
                         if (!Session.IsProcessing)
                             return;
 
-                        Progress = 12;
-                        if (ListElement != null)
+                        Step = 12;
+                        if (NextLink != null)
                         {
                             try
                             {
-                                await ListElement.ScrollIntoViewIfNeededAsync();
+                                await NextLink.ScrollIntoViewIfNeededAsync();
                             }
                             catch { }
                         }
 
                         NoResultElement = null;
-                        ListElement = null;
+                        NextLink = null;
                     }
                 }
 
-                Progress = 13;
+                Step = 13;
                 var Items = await GetList();
                 var ItemCount = Items.Count;
 
@@ -104,15 +104,15 @@ namespace Obsalin
                     AddLog(string.Format(Module1.SERT("༝༬༪༨\u0F6D༶ཽ༰\u0F6Dའ\u0F6D༶ོ༰\u0F6D༨༡༨༠༨༣༹༾\u0F6Dའ\u0F6D༜༸༨༸༨\u0F6D༶ཿ༰\u0F6D༩༬༹༬", 269422413), Session.Page, ItemCount, Session.Targets.Count), Module1.SERT("꧌ꧫꧣꧪ", 595569029), true);
                 }
 
-                Progress = 14;
+                Step = 14;
                 if (ItemCount > 0)
                 {
-                    Progress = 15;
+                    Step = 15;
                     await GetList();
                     if (!Session.IsProcessing)
                         return;
 
-                    Progress = 16;
+                    Step = 16;
                     var LastItem = Items.LastOrDefault();
                     if (LastItem != null)
                     {
@@ -123,7 +123,7 @@ namespace Obsalin
                         catch { }
                     }
 
-                    Progress = 17;
+                    Step = 17;
                     if (Session.Targets.Count >= Session.TargetLimit)
                     {
                         Session.IsStopScroll = -1 != 0;
@@ -133,27 +133,27 @@ namespace Obsalin
                         return;
                     }
 
-                    Progress = 18;
+                    Step = 18;
                     var NextLink = await Driver.FindElementSafe(NextSelector, true);
 
                     if (NextLink == null)
                     {
-                        Progress = 19;
+                        Step = 19;
                         Session.IsStopScroll = true;
                         GetDetail();
                         return;
                     }
 
-                    Progress = 20;
+                    Step = 20;
                     if (ItemCount >= 6)
                     {
                         Session.Page += 1;
                         Session.ScrollKe = 1;
-                        Progress = 21;
+                        Step = 21;
 
                         if (NextLink != null)
                         {
-                            Progress = 22;
+                            Step = 22;
                             var PageWait = new RandomGenerator().RandomNumber(Session.Settings.IntervalNextPageMin, Session.Settings.IntervalNextPageMax);
                             ShowWaiting(PageWait);
                             await Task.Delay(PageWait * 1000);
@@ -161,13 +161,13 @@ namespace Obsalin
                             if (!Session.IsProcessing)
                                 return;
 
-                            Progress = 23;
+                            Step = 23;
                             AddLog(string.Format(Module1.SERT("⫯⪤⫩⪴⪷⫯⪥⫩", 928131732), BaseConfig<ButtonTextConfig>.Current.GoToPage, Session.Page), Module1.SERT("ػؤءغأئث", 258426844), -1 != 0);
 
                             await NextLink.ScrollIntoViewIfNeededAsync();
                             await NextLink.ClickAsync();
 
-                            Progress = 24;
+                            Step = 24;
                             var ClickWait = new RandomGenerator().RandomNumber(Session.Settings.IntervalNextPageMin, Session.Settings.IntervalNextPageMax);
                             
                             ShowWaiting(ClickWait);
@@ -187,17 +187,17 @@ namespace Obsalin
                     StopScrape();
                 }
 
-                Progress = 25;
+                Step = 25;
                 if (!Session.IsStopScroll)
                     ScrollAndNextPage();
 
-                ItemSelector = null;
+                NoResultSelector = null;
                 NextSelector = null;
                 Items = null;
             }
             catch (Exception ex)
             {
-                AddLog(string.Format(Module1.SERT("\n:+655\u00187=\u0017<!-\t8><y*-<)y\"i$ycy\"h$", 523763801), Progress, ex.Message), Module1.SERT("↱ↆↆ↛ↆ", 1479746036), -1 != 0);
+                AddLog(string.Format(Module1.SERT("\n:+655\u00187=\u0017<!-\t8><y*-<)y\"i$ycy\"h$", 523763801), Step, ex.Message), Module1.SERT("↱ↆↆ↛ↆ", 1479746036), -1 != 0);
                 StopScrape();
             }
         }

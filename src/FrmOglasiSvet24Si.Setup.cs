@@ -63,7 +63,7 @@ namespace Obsalin
                 await SetDataList(false);
                 stepCounter = 2;
                 int maxWaitMs = 10000;
-                for (int waitedMs = 0; waitedMs < maxWaitMs / 100; waitedMs++)
+                for (int retryCount = 0; retryCount < maxWaitMs / 100; retryCount++)
                 {
                     if (Browser != null)
                         break;

@@ -167,10 +167,10 @@ namespace Obsalin
 
         private void SetupBrowser()
         {
-            int uii = 0;
+            int step = 0;
             try
             {
-                uii = 1;
+                step = 1;
                 string sessionFolder = string.Concat(new string[]
                 {
                         App.PathSessions,
@@ -195,17 +195,17 @@ namespace Obsalin
                 };
 
                 Browser = new AxBrowser(cfg);
-                uii = 2;
+                step = 2;
                 Browser.BrowserInitiated += OnBrowserInitiated;
                 Browser.BrowserReady += this.OnBrowserReady;
                 Browser.DriverInitiated += OnDriverInitiated;
                 Browser.ResponseFiltered += OnResponseFiltered;
-                uii = 3;
+                step = 3;
                 MainContainer.Panel1.Controls.Add(this.Browser.WebView);
             }
             catch (Exception ex)
             {
-                AddLog(string.Format(Module1.SERT("⛛⛭⛼⛽⛸⛊⛺⛧⛿⛻⛭⛺⚨⛻⛼⛭⛸⚨⛳⚸⛵⚨⚲⚨⛳⚹⛵", 1262691976), uii, ex.Message), Module1.SERT("\uE639\uE60E\uE60E\uE613\uE60E", 387114620), true);
+                AddLog(string.Format(Module1.SERT("⛛⛭⛼⛽⛸⛊⛺⛧⛿⛻⛭⛺⚨⛻⛼⛭⛸⚨⛳⚸⛵⚨⚲⚨⛳⚹⛵", 1262691976), step, ex.Message), Module1.SERT("\uE639\uE60E\uE60E\uE613\uE60E", 387114620), true);
             }
         }
         private void StopScrape()
