@@ -25,7 +25,7 @@ namespace Obsalin
         public int ScrollKe { get; set; } = 1;
 
         /// <summary>
-        /// Both flags start false; the shown code never changes them.
+        /// Both flags start false.
         /// </summary>
         public bool IsProcessing { get; set; } = false;
         public bool IsStopScroll { get; set; } = false;

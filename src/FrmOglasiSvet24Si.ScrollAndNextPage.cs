@@ -43,8 +43,8 @@ namespace Obsalin
                         Step = 7;
                         StopScrape();
 
-                        AddLog(BaseConfig<ButtonTextConfig>.Current.NoResultStop, Module1.SERT("韂韥韭韤", 1763153803), -1 != 0);
-                        ShowWarningDialog(BaseConfig<ButtonTextConfig>.Current.NoResultStop, 0 != 0);
+                        AddLog(BaseConfig<ButtonTextConfig>.Current.NoResultStop, Module1.SERT("韂韥韭韤", 1763153803), true);
+                        ShowWarningDialog(BaseConfig<ButtonTextConfig>.Current.NoResultStop, false);
                         return;
                     } else
                     {
@@ -54,9 +54,9 @@ namespace Obsalin
                         if (NextLink == null)
                         {
                             Step = 9;
-                            Session.IsStopScroll = -1 != 0;
+                            Session.IsStopScroll = true;
 
-                            AddLog(BaseConfig<ButtonTextConfig>.Current.ReachedLimitList, Module1.SERT("䇆䇿䇿䇺䇷䇪䇹䇹䇸", 65090893), -1 != 0);
+                            AddLog(BaseConfig<ButtonTextConfig>.Current.ReachedLimitList, Module1.SERT("䇆䇿䇿䇺䇷䇪䇹䇹䇸", 65090893), true);
                             await GetList();
 
                             GetDetail();
@@ -68,8 +68,8 @@ namespace Obsalin
                         if (Session.ScrollKe > 1000)
                         {
                             Step = 11;
-                            Session.IsStopScroll = -1 != 0;
-                            AddLog(string.Format(Module1.SERT("", 1666116610), BaseConfig<ButtonTextConfig>.Current.ReachedLimitScroll, Session.ScrollKe), Module1.SERT("ᭀ᭧᭯᭦", 1527651081), -1 != 0);
+                            Session.IsStopScroll = true;
+                            AddLog(string.Format(Module1.SERT("", 1666116610), BaseConfig<ButtonTextConfig>.Current.ReachedLimitScroll, Session.ScrollKe), Module1.SERT("ᭀ᭧᭯᭦", 1527651081), true);
                             await GetList();
 
                             GetDetail();
@@ -126,8 +126,8 @@ namespace Obsalin
                     Step = 17;
                     if (Session.Targets.Count >= Session.TargetLimit)
                     {
-                        Session.IsStopScroll = -1 != 0;
-                        AddLog(string.Format(Module1.SERT("", 1274157903), BaseConfig<ButtonTextConfig>.Current.ReachedLimitTarget, Session.TargetLimit, BaseConfig<ButtonTextConfig>.Current.Data), Module1.SERT("厼厤厫厸厯厞厩厨厽厸厣县厮厥厽厩厫厸", 680347168), -1 != 0);
+                        Session.IsStopScroll = true;
+                        AddLog(string.Format(Module1.SERT("", 1274157903), BaseConfig<ButtonTextConfig>.Current.ReachedLimitTarget, Session.TargetLimit, BaseConfig<ButtonTextConfig>.Current.Data), Module1.SERT("厼厤厫厸厯厞厩厨厽厸厣县厮厥厽厩厫厸", 680347168), true);
 
                         GetDetail();
                         return;
@@ -162,7 +162,7 @@ namespace Obsalin
                                 return;
 
                             Step = 23;
-                            AddLog(string.Format(Module1.SERT("⫯⪤⫩⪴⪷⫯⪥⫩", 928131732), BaseConfig<ButtonTextConfig>.Current.GoToPage, Session.Page), Module1.SERT("ػؤءغأئث", 258426844), -1 != 0);
+                            AddLog(string.Format(Module1.SERT("⫯⪤⫩⪴⪷⫯⪥⫩", 928131732), BaseConfig<ButtonTextConfig>.Current.GoToPage, Session.Page), Module1.SERT("ػؤءغأئث", 258426844), true);
 
                             await NextLink.ScrollIntoViewIfNeededAsync();
                             await NextLink.ClickAsync();
@@ -174,7 +174,7 @@ namespace Obsalin
                             await Task.Delay(ClickWait * 3000);
                         } else
                         {
-                            AddLog(BaseConfig<ButtonTextConfig>.Current.LinkNextPageNotFound, Module1.SERT("鳂鳥鳭鳤", 1019190411), -1 != 0);
+                            AddLog(BaseConfig<ButtonTextConfig>.Current.LinkNextPageNotFound, Module1.SERT("鳂鳥鳭鳤", 1019190411), true);
                         }
                     }
 
@@ -182,8 +182,8 @@ namespace Obsalin
                     NextLink = null;
                 } else
                 {
-                    Session.IsStopScroll = -1 != 0;
-                    AddLog(BaseConfig<ButtonTextConfig>.Current.NoResultStop, Module1.SERT("\uE439\uE41E\uE416\uE41F", 738059376), -1 != 0);
+                    Session.IsStopScroll = true;
+                    AddLog(BaseConfig<ButtonTextConfig>.Current.NoResultStop, Module1.SERT("\uE439\uE41E\uE416\uE41F", 738059376), true);
                     StopScrape();
                 }
 
@@ -197,7 +197,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                AddLog(string.Format(Module1.SERT("\n:+655\u00187=\u0017<!-\t8><y*-<)y\"i$ycy\"h$", 523763801), Step, ex.Message), Module1.SERT("↱ↆↆ↛ↆ", 1479746036), -1 != 0);
+                AddLog(string.Format(Module1.SERT("\n:+655\u00187=\u0017<!-\t8><y*-<)y\"i$ycy\"h$", 523763801), Step, ex.Message), Module1.SERT("↱ↆↆ↛ↆ", 1479746036), true);
                 StopScrape();
             }
         }

@@ -12,15 +12,15 @@ namespace Obsalin
             BtnProses.Enabled = false;
             BtnActions.Enabled = false;
             this.AddLog(Sunny.UI.BaseConfig<ButtonTextConfig>.Current.ReadyToStart, "", false);
-            if ((this.IsLastSessionNotCompleted == true))
+            if (this.IsLastSessionNotCompleted)
             {
                 this.IsLastSessionNotCompleted = false;
-                bool dialogAnswer = this.ShowAskDialog(("")
+                bool dialogAnswer = this.ShowAskDialog(""
                 , Sunny.UI.BaseConfig<ButtonTextConfig>.Current.SessionNotCompleted.Replace(Module1.SERT("ꚍ", 1471690282)
                 , this.ToolName)
                 , Sunny.UI.UIStyle.Custom
                 , false);
-                if ((dialogAnswer == true))
+                if (dialogAnswer)
                 {
                     this.BtnContinue.Visible = true;
                     this.Log.Datas = this.Session.Logs;
